@@ -1,0 +1,7 @@
+namespace Ace.Core
+{
+    public enum AxisEnum
+    {
+        Horizontal = 0, Vertical
+    }
+}

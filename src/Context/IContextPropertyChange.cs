@@ -1,0 +1,11 @@
+namespace Ace.Core.Context
+{
+    public interface IContextPropertyChange
+    {
+        string PropertyName { get; }
+
+        object PreviousValue { get; }
+
+        object NewValue { get; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Ace.Core.Context
+{
+    public interface IContextRegister
+    {
+        void RegisterContext(IWritableContext context);
+
+        void UnregisterContext(string contextKey);
+    }
+}

@@ -1,0 +1,9 @@
+using Ace.Core.Notifications;
+
+namespace Ace.Core.Fabrication
+{
+    public interface IFactory
+    {
+        void Build(INotification notification);
+    }
+}

@@ -1,0 +1,9 @@
+namespace Ace.Core
+{
+    public interface ILibraryActivator
+    {
+        void SetContainer(Ace.Container.IContainer container);
+
+        void Initialise();
+    }
+}

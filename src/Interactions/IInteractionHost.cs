@@ -1,0 +1,7 @@
+namespace Ace.Core.Interactions
+{
+    public interface IInteractionHost
+    {
+        void SetInteractionReceiver(IInteractionReceiver interactionReceiver);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Ace.Core.Interactions
+{
+    public interface IInteractionObservable
+    {
+        void SetInteractionRelay(IInteractionRelay IInteractionRelay);
+    }
+}

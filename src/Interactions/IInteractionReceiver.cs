@@ -1,0 +1,7 @@
+namespace Ace.Core.Interactions
+{
+    public interface IInteractionReceiver
+    {
+        void ReceiveInteraction(PlatformInteraction interaction);
+    }
+}

@@ -1,0 +1,4 @@
+namespace Ace.Core.Interactions
+{
+    public delegate void PlatformInteractionHandlerDelegate(IPlatformInteraction interaction);
+}

@@ -1,0 +1,7 @@
+namespace Ace.Core.Lifetime
+{
+    public interface ICollectionLifetimeNotifier
+    {
+        void Notify(object identifier, string notificationName, object notificationBody);
+    }
+}

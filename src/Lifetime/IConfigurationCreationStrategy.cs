@@ -1,0 +1,9 @@
+using Ace.Core.Configuration;
+
+namespace Ace.Core.Lifetime
+{
+    public interface IConfigurationCreationStrategy
+    {
+        IConfiguration CreateConfiguration();
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Ace.Core.Lifetime
+{
+    public interface ILifetimeNotifier : IDisposable
+    {
+        void Notify(string notificationName, object notificationBody);
+    }
+}

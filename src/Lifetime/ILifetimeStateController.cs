@@ -1,0 +1,7 @@
+namespace Ace.Core.Lifetime
+{
+    public interface ILifetimeStateController : ILifetimeManager
+    {
+        LifetimeState LifetimeState { get; set; }
+    }
+}

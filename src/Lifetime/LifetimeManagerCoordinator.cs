@@ -1,0 +1,95 @@
+using System.Collections.Generic;
+
+namespace Ace.Core.Lifetime
+{
+	/// <summary>
+	/// Coordinates a sequence of activities and steps through global state and activities.
+	/// </summary>
+	public class LifetimeManagerCoordinator
+	{
+		private readonly Dictionary<object, List<ILifetimeManager>> steps;
+
+		public LifetimeManagerCoordinator()
+		{
+			steps = new Dictionary<object, List<ILifetimeManager>>();
+		}
+
+		public void AddStep(object stepKey, List<ILifetimeManager> activeManagers)
+		{
+			steps[stepKey] = activeManagers;
+		}
+
+		public void ActivateStep(object stepKey)
+		{
+			StopOtherSteps(stepKey);
+			StartStep(stepKey);
+		}
+
+		private void StartStep(object stepKey)
+		{
+			List<ILifetimeManager> managers = steps[stepKey];
+			for (int i = 0, count = ListUtils.GetCount(managers); i < count; i++)
+			{
+				StartManager(managers[i]);
+			}
+		}
+
+		private void StartManager(ILifetimeManager l)
+		{
+			if (l is ServiceLifetimeManager)
+			{
+				StartServiceManager((ServiceLifetimeManager)l);
+
+				return;
+			}
+
+			l.Start();
+		}
+
+		private void StartServiceManager(ServiceLifetimeManager l)
+		{
+			// Start a service manager unless it already holds a managed key and is active.
+			if (string.IsNullOrEmpty(l.LifetimeState.ManagedKey) || !l.LifetimeState.WasActivatedHere)
+			{
+				l.Start();
+			}
+		}
+
+		private void StopOtherSteps(object id)
+		{
+			var ids = (object[])ListUtils.CastToArray(steps.Keys);
+			List<ILifetimeManager> active = steps[id];
+			for (int i = 0, count = ArrayUtils.GetLength(ids); i < count; i++)
+			{
+				if (ids[i].ToString() == id.ToString())
+				{
+					continue;
+				}
+
+				StopStep(ids[i], active);
+			}
+		}
+
+		private void StopStep(object id, List<ILifetimeManager> activeManagers)
+		{
+			List<ILifetimeManager> managers = steps[id];
+			for (int i = 0, count = ListUtils.GetCount(managers); i < count; i++)
+			{
+				ILifetimeManager l = managers[i];
+				if (activeManagers.Contains(l))
+				{
+					continue;
+				}
+
+				if (l is ServiceLifetimeManager)
+				{
+					l.Destroy();
+				}
+				else
+				{
+					l.Deactivate();
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,4 @@
+namespace Ace.Core.Lifetime
+{
+    public delegate void LifetimeManagerHeapOperationDelegate(ILifetimeManagerContainer lifetimeContainer);
+}

@@ -1,0 +1,7 @@
+namespace Ace.Core.Lifetime
+{
+    public enum LifetimeManagerOperationEnum
+    {
+        None = 0, Create, Activate
+    }
+}

@@ -1,0 +1,7 @@
+namespace Ace.Core.Notifications
+{
+    public interface INotificationHandler
+    {
+        void HandleNotification(INotification notification);
+    }
+}

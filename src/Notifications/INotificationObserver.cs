@@ -1,0 +1,7 @@
+namespace Ace.Core.Notifications
+{
+    public interface INotificationObserver
+    {
+        void ObserveNotification(INotification notification);
+    }
+}

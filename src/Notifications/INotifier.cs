@@ -1,0 +1,7 @@
+namespace Ace.Core.Notifications
+{
+    public interface INotifier
+    {
+        void SendNotification(string notificationName, object body, string type);
+    }
+}

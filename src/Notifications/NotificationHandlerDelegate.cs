@@ -1,0 +1,4 @@
+namespace Ace.Core.Notifications
+{
+    public delegate void NotificationHandlerDelegate(INotification notification);
+}

@@ -1,0 +1,9 @@
+namespace Ace.Core.State
+{
+    public interface IStateManager
+    {
+        IStateTree Tree { get; }
+
+        IStateSnapshot CreatePageSnapshot();
+    }
+}

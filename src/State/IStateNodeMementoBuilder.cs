@@ -1,0 +1,9 @@
+namespace Ace.Core.State
+{
+    public interface IStateNodeMementoBuilder
+    {
+        IStateNodeMemento Store(IStateNode node);
+
+        IStateNode Restore(IStateNodeMemento state);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Ace.Core.State
+{
+    public interface IStateNodeVisitor
+    {
+        void Visit(IStateNode node);
+    }
+}

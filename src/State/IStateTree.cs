@@ -1,0 +1,11 @@
+namespace Ace.Core.State
+{
+    public interface IStateTree
+    {
+        IStateNode Application { get; }
+
+        IStateNode Page { get; }
+
+        void RegisterPageNode(IStateNode page);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Ace.Core.State
+{
+    public interface IStateTreeProvider
+    {
+        IStateTree GetStateTree();
+    }
+}
