@@ -4,6 +4,10 @@ namespace Ace.Core.Configuration
 {
     public delegate IConfiguration CreateConfigurationDelegate();
 
+    public interface IConfiguration
+    {
+    }
+
     /// <summary>
     /// Configuration instance attached to a service Component
     /// </summary>

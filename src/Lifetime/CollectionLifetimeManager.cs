@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Ace.Foundations;
 
 namespace Ace.Core.Lifetime
 {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Ace.Foundations;
 
 namespace Ace.Core.Lifetime
 {
@@ -180,7 +181,7 @@ namespace Ace.Core.Lifetime
 
 		public void Remove(object id)
 		{
-			var collection = (List<object>)(object)identifiers;
+			var collection = identifiers == null ? null : new List<object>(identifiers);
 			if (id == null || collection == null || !collection.Contains(id))
 			{
 				return;
@@ -189,7 +190,7 @@ namespace Ace.Core.Lifetime
 			DestroyItem(id);
 
 			collection.Remove(id);
-			SetIdentifiers(identifiers);
+			SetIdentifiers(collection.ToArray());
 		}
 
 		public void Dispose()

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Ace.Foundations;
 
 namespace Ace.Core.Lifetime
 {

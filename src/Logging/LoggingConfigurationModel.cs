@@ -1,3 +1,5 @@
+using System;
+
 namespace Ace.Core.Logging
 {
 	/// <summary>

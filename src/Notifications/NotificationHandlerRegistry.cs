@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Ace.Foundations;
 using Ace.Logging;
 
 namespace Ace.Core.Notifications

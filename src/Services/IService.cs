@@ -1,0 +1,8 @@
+using Ace.Core.Mediators;
+
+namespace Ace.Core.Services
+{
+    public interface IService : IMediator
+    {
+    }
+}

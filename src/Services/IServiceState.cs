@@ -1,0 +1,6 @@
+namespace Ace.Core.Services
+{
+    public interface IServiceState
+    {
+    }
+}
