@@ -3,11 +3,13 @@ using Ace.Logging;
 
 namespace Ace.Core
 {
+	using Locking;
 	using Mediators;
 	using Notifications;
 
 	/// <summary>
-	/// Starts the library: builds its notification registries and mediator register and registers them in the container.
+	/// Starts the library: builds its notification registries, mediator register and lock stack and registers them in the
+	/// container.
 	/// </summary>
 	public class LibraryActivator : ILibraryActivator
 	{
@@ -23,8 +25,8 @@ namespace Ace.Core
 		}
 
 		/// <summary>
-		/// Builds the broadcast registry, the notification handler registry (with the host's logger) and the mediator
-		/// register, and registers them in the container.
+		/// Builds the broadcast registry, the notification handler registry (with the host's logger), the mediator
+		/// register and the locking manager, and registers them in the container.
 		/// </summary>
 		public void Initialise()
 		{
@@ -38,6 +40,7 @@ namespace Ace.Core
 			container.Register(typeof(INotificationHandlerRegistry), handlerRegistry);
 			container.Register(typeof(INotifier), handlerRegistry);
 			container.Register(typeof(IMediatorRegister), mediatorRegister);
+			container.Register(typeof(ILockingManager), new LockingManager());
 		}
 	}
 }

@@ -8,7 +8,8 @@ namespace Ace.Core.Tests
 		[Fact]
 		public void EndLockReturnsItsStateAndReleasesItAndTheLocksAfterIt()
 		{
-			var locking = new LockingManager();
+			Host.Start();
+			var locking = Host.Get<ILockingManager>();
 			locking.StartLock("a", 1);
 			locking.StartLock("b", 2);
 			locking.StartLock("c", 3);
@@ -26,7 +27,8 @@ namespace Ace.Core.Tests
 		[Fact]
 		public void HeldLockKeepsItsFirstStateAndUnknownLockEndsWithNull()
 		{
-			var locking = new LockingManager();
+			Host.Start();
+			var locking = Host.Get<ILockingManager>();
 			locking.StartLock("a", 1);
 			locking.StartLock("a", 2);
 
