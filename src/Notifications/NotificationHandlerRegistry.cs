@@ -47,7 +47,7 @@ namespace Ace.Core.Notifications
 			int index = IndexOf(handler);
 			if (index > NotFoundIndex)
 			{
-				handlers.Insert(index, handler);
+				handlers[index] = handler;
 				return;
 			}
 

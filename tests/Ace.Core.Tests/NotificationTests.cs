@@ -42,6 +42,22 @@ namespace Ace.Core.Tests
 		}
 
 		[Fact]
+		public void HandlerAddedTwiceGetsEachNotificationOnceAndOneRemoveEndsIt()
+		{
+			Host.Start();
+			var log = new List<string>();
+			var handler = new Recorder(log, "h ");
+			Host.Get<INotificationHandlerRegistry>().AddHandler(handler);
+			Host.Get<INotificationHandlerRegistry>().AddHandler(handler);
+			Host.Get<INotifier>().SendNotification("N", null, "t");
+
+			Host.Get<INotificationHandlerRegistry>().RemoveHandler(handler);
+			Host.Get<INotifier>().SendNotification("N", null, "t");
+
+			Assert.Equal(new[] { "h N:t" }, log);
+		}
+
+		[Fact]
 		public void EmptyNameIsLoggedOnceAndReachesNobody()
 		{
 			RecordingLogger logger = Host.Start();
