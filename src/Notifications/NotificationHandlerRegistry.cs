@@ -58,7 +58,7 @@ namespace Ace.Core.Notifications
 		{
 			if (string.IsNullOrEmpty(notificationName))
 			{
-				logger.Error(c.q.lb(), c.q.ke());
+				logger.Error(LogMessages.Notifications.UnnamedNotification(), LogMessages.Notifications.Channel());
 				return;
 			}
 

@@ -3,17 +3,17 @@ namespace Ace.Core
 	/// <summary>
 	/// Texts that the library logs.
 	/// </summary>
-	internal static class c
+	internal static class LogMessages
 	{
 		/// <summary>
 		/// Texts logged for notifications.
 		/// </summary>
-		internal static class q
+		internal static class Notifications
 		{
 			/// <summary>
 			/// The message logged when a notification is sent without a name.
 			/// </summary>
-			internal static string lb()
+			internal static string UnnamedNotification()
 			{
 				return "A notification was sent without a name and reached no handler.";
 			}
@@ -21,7 +21,7 @@ namespace Ace.Core
 			/// <summary>
 			/// The channel of the notification messages.
 			/// </summary>
-			internal static string ke()
+			internal static string Channel()
 			{
 				return "Notifications";
 			}
