@@ -2,6 +2,6 @@ namespace Ace.Core.Interactions
 {
     public interface IInteractionObservable
     {
-        void SetInteractionRelay(IInteractionRelay IInteractionRelay);
+        void SetInteractionRelay(IInteractionRelay interactionRelay);
     }
 }

@@ -86,15 +86,15 @@ namespace Ace.Core.Lifetime
 		private void UpdateOrder(ArrayComparisonResults changes, object[] actualIds)
 		{
 			object[] oldIds = changes == null ? identifiers : (object[])changes.Existing;
-			var other =
+			var keptIds =
 				ArrayUtils.ToArray<object>(ListUtils.Exclude<object>(actualIds,
 				                                                     (item) => !ArrayUtils.Contains<object>(oldIds, item)));
-			if (!IsReordered(oldIds, other))
+			if (!IsReordered(oldIds, keptIds))
 			{
 				return;
 			}
 
-			SetIdentifiers(other);
+			SetIdentifiers(keptIds);
 			Restart();
 		}
 

@@ -35,24 +35,24 @@ namespace Ace.Core.Lifetime
 			}
 		}
 
-		private void StartManager(ILifetimeManager l)
+		private void StartManager(ILifetimeManager lifetimeManager)
 		{
-			if (l is ServiceLifetimeManager)
+			if (lifetimeManager is ServiceLifetimeManager)
 			{
-				StartServiceManager((ServiceLifetimeManager)l);
+				StartServiceManager((ServiceLifetimeManager)lifetimeManager);
 
 				return;
 			}
 
-			l.Start();
+			lifetimeManager.Start();
 		}
 
-		private void StartServiceManager(ServiceLifetimeManager l)
+		private void StartServiceManager(ServiceLifetimeManager lifetimeManager)
 		{
 			// Start a service manager unless it already holds a managed key and is active.
-			if (string.IsNullOrEmpty(l.LifetimeState.ManagedKey) || !l.LifetimeState.WasActivatedHere)
+			if (string.IsNullOrEmpty(lifetimeManager.LifetimeState.ManagedKey) || !lifetimeManager.LifetimeState.WasActivatedHere)
 			{
-				l.Start();
+				lifetimeManager.Start();
 			}
 		}
 
@@ -76,19 +76,19 @@ namespace Ace.Core.Lifetime
 			List<ILifetimeManager> managers = steps[id];
 			for (int i = 0, count = ListUtils.GetCount(managers); i < count; i++)
 			{
-				ILifetimeManager l = managers[i];
-				if (activeManagers.Contains(l))
+				ILifetimeManager lifetimeManager = managers[i];
+				if (activeManagers.Contains(lifetimeManager))
 				{
 					continue;
 				}
 
-				if (l is ServiceLifetimeManager)
+				if (lifetimeManager is ServiceLifetimeManager)
 				{
-					l.Destroy();
+					lifetimeManager.Destroy();
 				}
 				else
 				{
-					l.Deactivate();
+					lifetimeManager.Deactivate();
 				}
 			}
 		}

@@ -103,13 +103,13 @@ namespace Ace.Core.Mediators
 			ForEachNotificationInterest(mediator, (n) => { notificationObserverRegistry.Unregister(n, mediator); });
 		}
 
-		private static void ForEachNotificationInterest(IMediator mediator, System.Action<string> iMediatorNotificationInterestAction)
+		private static void ForEachNotificationInterest(IMediator mediator, System.Action<string> notificationInterestAction)
 		{
 			string[] ids = mediator.ListNotificationInterests();
 			for (int i = 0, count = ArrayUtils.GetLength(ids); i < count; i++)
 			{
 				string id = ids[i];
-				iMediatorNotificationInterestAction(id);
+				notificationInterestAction(id);
 			}
 		}
 	}
