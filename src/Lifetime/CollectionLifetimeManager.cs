@@ -70,40 +70,34 @@ namespace Ace.Core.Lifetime
 
 		public void Start(object identifier)
 		{
-			ILifetimeManager lifetimeManager = lifetimeStateController; // cast
-			Execute(identifier, lifetimeManager.Start);
+			Execute(identifier, lifetimeStateController.Start);
 		}
 
 		public void Create(object identifier)
 		{
-			ILifetimeManager lifetimeManager = lifetimeStateController; // cast
-			Execute(identifier, lifetimeManager.Create);
+			Execute(identifier, lifetimeStateController.Create);
 		}
 
 		public void Activate(object identifier)
 		{
-			ILifetimeManager lifetimeManager = lifetimeStateController; // cast
-			Execute(identifier, lifetimeManager.Activate);
+			Execute(identifier, lifetimeStateController.Activate);
 		}
 
 		public void Notify(object identifier, string notificationName, object notificationBody)
 		{
 			BindState(identifier);
 
-			ILifetimeNotifier lifetimeManager = lifetimeStateController;
-			lifetimeManager.Notify(notificationName, notificationBody);
+			lifetimeStateController.Notify(notificationName, notificationBody);
 		}
 
 		public void Deactivate(object identifier)
 		{
-			ILifetimeManager lifetimeManager = lifetimeStateController; // cast
-			Execute(identifier, lifetimeManager.Deactivate);
+			Execute(identifier, lifetimeStateController.Deactivate);
 		}
 
 		public void Destroy(object identifier)
 		{
-			ILifetimeManager lifetimeManager = lifetimeStateController; // cast
-			Execute(identifier, lifetimeManager.Destroy);
+			Execute(identifier, lifetimeStateController.Destroy);
 
 			states.Remove(identifier);
 		}

@@ -63,8 +63,7 @@ namespace Ace.Core.Lifetime
 		{
 			return (lifetimeManager) =>
 				{
-					ILifetimeNotifier notifier = lifetimeManager;
-					notifier.Notify(notificationName, notificationBody);
+					lifetimeManager.Notify(notificationName, notificationBody);
 				};
 		}
 
@@ -95,8 +94,7 @@ namespace Ace.Core.Lifetime
 
 		protected static void DisposeLifetimeManager(ILifetimeManager lifetimeManager)
 		{
-			System.IDisposable disposable = lifetimeManager;
-			disposable.Dispose();
+			lifetimeManager.Dispose();
 		}
 	}
 }
